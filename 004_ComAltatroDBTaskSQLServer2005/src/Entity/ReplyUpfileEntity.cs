@@ -1,0 +1,36 @@
+using Com.Altatro.Model.Msg;
+
+namespace Com.Altatro.DBTask.SQLServer2005.Entity
+{
+    /// <summary>
+    /// 回复-附件关系实体对象
+    /// </summary>
+    public class ReplyUpfileEntity
+    {
+        /// <summary>
+        /// Links one reply to one attachment. All three fields are -1 until set, and the members
+        /// are virtual so NHibernate can proxy the type.
+        /// </summary>
+        int m_ID = -1;
+        int m_replyID = -1;
+        int m_upfileID = -1;
+
+        public ReplyUpfileEntity() { }
+
+        public virtual int ID
+        {
+            get { return m_ID; }
+            set { m_ID = value; }
+        }
+        public virtual int ReplyID
+        {
+            get { return m_replyID; }
+            set { m_replyID = value; }
+        }
+        public virtual int UpfileID
+        {
+            get { return m_upfileID; }
+            set { m_upfileID = value; }
+        }
+    }
+}

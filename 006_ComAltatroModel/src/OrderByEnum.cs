@@ -1,0 +1,28 @@
+namespace Com.Altatro.Model
+{
+	public enum OrderByEnum
+	{
+		/// <summary>
+		/// Values group by entity: 1-9 topics, 10-12 replies, 13-15 guestbook messages; 0 is unset.
+		/// </summary>
+		Undefine			= 0	,
+		//Topic部分
+		TopicDefault		= 1	,
+		TopicClickCountAsc	= 2	,
+		TopicClickCountDesc	= 3	,
+		TopicReplyCountAsc	= 4	,
+		TopicReplyCountDesc	= 5	,
+		TopicPostTimeAsc	= 6	,
+		TopicPostTimeDesc	= 7	,
+		TopicUpdateTimeAsc	= 8	,
+		TopicUpdateTimeDesc	= 9	,
+		//Reply部分
+		ReplyDefault		= 10,
+		ReplyPostTimeAsc	= 11,
+		ReplyPostTimeDesc	= 12,
+		//LWord部分
+		LWordDefault		= 13	,
+		LWordPostTimeAsc	= 14	,
+		LWordPostTimeDesc	= 15	,
+	}
+}

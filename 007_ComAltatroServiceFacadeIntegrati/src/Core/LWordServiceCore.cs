@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using Com.Altatro.ServiceFacade.Definition;
+using Com.Altatro.Model.Msg;
+using Com.Altatro.Model.People;
+
+
+namespace Com.Altatro.ServiceFacade.Integration.Core
+{
+    /// <summary>
+    /// Calls the configured database back end directly, with no extension hooks.
+    /// </summary>
+    public class LWordServiceCore : ServiceBase, ILWordService
+    {
+        public LWordServiceCore()
+        { }
+
+        #region ILWordService 成员
+
+        public void Append(LWordData newLWord)
+        {
+            MyDBTaskFactory.CreateLWordTask().Append(newLWord);
+        }
+
+        public void Delete(int ID)
+        {
+            // Non-positive IDs are ignored without touching the database.
+            if (ID <= 0)
+                return;
+            MyDBTaskFactory.CreateLWordTask().Delete(ID);
+        }
+
+        public IList<LWordView> ViewLWordList(LWordWhereCondition wc, out int totalRecords)
+        {
+            // Set to zero because the task takes it by ref, and C# requires a value before
+            // passing.
+            totalRecords = 0;
+            return MyDBTaskFactory.CreateLWordTask().ViewLWordList(wc, ref totalRecords);
+        }
+
+        public LWordView ViewLWord(int ID)
+        {
+            if (ID <= 0)
+                return null;
+            return MyDBTaskFactory.CreateLWordTask().ViewLWord(ID);
+        }
+
+        #endregion
+    }
+}
