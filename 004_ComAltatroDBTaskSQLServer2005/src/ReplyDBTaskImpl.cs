@@ -121,8 +121,7 @@ namespace Com.Altatro.DBTask.SQLServer2005
                 {
                     trans.Begin();
 
-                    // The entity is rebuilt wholly from newReply, so newReply.PostTalkerView must
-                    // be non-null here too.
+                    // The entity is rebuilt wholly from newReply.
                     ReplyEntity entity = new ReplyEntity(newReply);
                     session.Update(entity);
                     session.Flush();

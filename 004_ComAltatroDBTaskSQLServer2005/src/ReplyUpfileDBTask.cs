@@ -2,7 +2,6 @@ using System;
 
 using Com.Altatro.DBTask.SQLServer2005.Entity;
 using NHibernate;
-using NHibernate.Expression;
 
 namespace Com.Altatro.DBTask.SQLServer2005
 {

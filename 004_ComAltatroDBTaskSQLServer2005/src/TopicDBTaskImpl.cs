@@ -11,7 +11,6 @@ using Com.Altatro.DBTask.SQLServer2005.ListFetcher;
 
 using Com.Altatro.DBTask.SQLServer2005.Events;
 using NHibernate;
-using NHibernate.Expression;
 
 namespace Com.Altatro.DBTask.SQLServer2005
 {

@@ -3,8 +3,6 @@ using System.Web;
 using System.Web.Security;
 using System.Web.SessionState;
 
-using Com.Altatro.ConfigSettings.LocalService;
-
 namespace Com.Altatro.ForumStart
 {
     public partial class Global : System.Web.HttpApplication

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Com.Altatro.Web.Ajax;
 using Com.Altatro.ForumStart.PageCtrls.Utils;
 using Com.Altatro.Model.People;
 using Com.Altatro.ForumStart.CodeLand;

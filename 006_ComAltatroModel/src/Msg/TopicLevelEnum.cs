@@ -6,6 +6,7 @@ namespace Com.Altatro.Model.Msg
 		/// Higher values mean higher priority; Null (0) is the unset default.
 		/// </summary>
 		Null			= 0	,
+		Normal			= Null	,
 		Medium			= 1	,
 		Highest			= 2 ,
 	}

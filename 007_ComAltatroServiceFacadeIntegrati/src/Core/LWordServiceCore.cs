@@ -31,10 +31,8 @@ namespace Com.Altatro.ServiceFacade.Integration.Core
 
         public IList<LWordView> ViewLWordList(LWordWhereCondition wc, out int totalRecords)
         {
-            // Set to zero because the task takes it by ref, and C# requires a value before
-            // passing.
-            totalRecords = 0;
-            return MyDBTaskFactory.CreateLWordTask().ViewLWordList(wc, ref totalRecords);
+            // The task sets totalRecords through its out parameter.
+            return MyDBTaskFactory.CreateLWordTask().ViewLWordList(wc, out totalRecords);
         }
 
         public LWordView ViewLWord(int ID)
