@@ -44,9 +44,9 @@ namespace Com.Altatro.DBTask.SQLServer2005
                     // transaction is committed.
                     session.Flush();
 
-                    // The new ID is set on the entity only. The event below is built from
-                    // newLWord, not from this entity.
-                    entity.ID = Convert.ToInt32(session.GetIdentifier(entity));
+                    // The new key is written back onto newLWord, from which the event below is
+                    // built.
+                    newLWord.ID = Convert.ToInt32(session.GetIdentifier(entity));
                     tx.Commit();
                 }
                 catch (Exception ex)

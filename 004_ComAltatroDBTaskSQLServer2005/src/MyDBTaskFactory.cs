@@ -103,7 +103,7 @@ namespace Com.Altatro.DBTask.SQLServer2005
         #region LWord Event。 Append/Delete
 
         /// <summary>
-        /// An LWord append touches only the poster's count.
+        /// An LWord append or delete touches only the poster's published or deleted count.
         /// </summary>
         private static void LWordDBTask_AppendEvent(LWordDBTaskImpl lwordDBTask, LWordEventArgs eventArgs)
         {
@@ -118,7 +118,7 @@ namespace Com.Altatro.DBTask.SQLServer2005
             if (eventArgs == null)
                 return;
 
-            new RegTalkerDBTaskImpl().UpdatePubCount(eventArgs.CurrentLWord.PostTalkerID, 1);
+            new RegTalkerDBTaskImpl().UpdateDelCount(eventArgs.CurrentLWord.PostTalkerID, 1);
         }
         #endregion
     }

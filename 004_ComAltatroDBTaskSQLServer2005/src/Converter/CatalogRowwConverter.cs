@@ -26,9 +26,9 @@ namespace Com.Altatro.DBTask.SQLServer2005.Converter
 
             objTrg.ReplyCount = objSrc._ReplyCount;
 
-            // A _LastTopicID of 0 means there is no last topic, and LastTopic is left unset. The
-            // last topic's catalog is always this catalog's ID.
-            if (objSrc._LastTopicID != 0)
+            // A _LastTopicID of 0 or below (a new catalog stores -1) means there is no last topic,
+            // and LastTopic is left unset. The last topic's catalog is always this catalog's ID.
+            if (objSrc._LastTopicID > 0)
             {
                 objTrg.LastTopic = new TopicRoww();
                 objTrg.LastTopic.ID = objSrc._LastTopicID;

@@ -18,11 +18,11 @@ namespace Com.Altatro.Model.People
 		/// </summary>
 		private bool m_isActive = false;
 		/// <summary>
-		/// Counts start at -1 here but at 0 in RegTalkerView. The view constructor overwrites both
-		/// with the view's values.
+		/// Counts start at 0, as in RegTalkerView. The view constructor overwrites both with the
+		/// view's values.
 		/// </summary>
-		private int m_pubCount = -1;
-		private int m_delCount = -1;
+		private int m_pubCount = 0;
+		private int m_delCount = 0;
 		private DateTime m_birthDate = DateTime.MinValue;
 		private string m_birthPlace = null;
 		/// <summary>

@@ -35,8 +35,7 @@ namespace Com.Altatro.Model.People
 		private DateTime m_lastLoginTime = DateTime.MinValue;
 		private string m_lastLoginIP = null;
 		/// <summary>
-		/// Counts default to 0 here but to -1 in RegTalkerData, so a new view reads as zero posts
-		/// and deletes.
+		/// Counts default to 0, as in RegTalkerData, so a new view reads as zero posts and deletes.
 		/// </summary>
 		private int m_pubCount = 0;
 		private int m_delCount = 0;
