@@ -77,7 +77,8 @@ namespace Com.Altatro.ForumStart.CodeLand.ServiceHttpd
             if (rslt == null)
             {
                 rslt = m_realServ.ViewCatalog(ID);
-                HttpContext.Current.Cache.Insert(cachingKey, rslt, null, DateTime.Now.AddMinutes(2), System.Web.Caching.Cache.NoSlidingExpiration);
+                if (rslt != null)
+                    HttpContext.Current.Cache.Insert(cachingKey, rslt, null, DateTime.Now.AddMinutes(2), System.Web.Caching.Cache.NoSlidingExpiration);
             }
 
             return rslt;

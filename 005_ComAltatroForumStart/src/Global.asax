@@ -1,0 +1,1 @@
+<%@ Application Language="C#" CodeBehind="Global.asax.cs" Inherits="Com.Altatro.ForumStart.Global" %>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="RSSPage.aspx.cs" Inherits="Com.Altatro.ForumStart.RssPage" %>

@@ -1,0 +1,113 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
+using Com.Altatro.Model.Msg;
+using Xunit;
+
+namespace Com.Altatro.Tests
+{
+    /// <summary>The pages a guest reaches, over HTTP, with data made through the facade.</summary>
+    public class SiteTests
+    {
+        [Fact]
+        public void SectionsListShowsASectionAndItsSubSection()
+        {
+            CatalogData top = Facade.Section();
+            CatalogData sub = Facade.Section(top.ID);
+
+            string html = new Site().Page("CatalogList.aspx");
+
+            Assert.Contains(">" + top.Name + "</a>", html);
+            Assert.Contains(">" + sub.Name + "</a>", html);
+            Assert.Contains("TopicList.aspx?ParentCatalogID=" + sub.ID, html);
+        }
+
+        [Fact]
+        public void SectionTopicListShowsItsTopicsInPages()
+        {
+            var talker = Facade.Register();
+            CatalogData section = Facade.Section();
+            TopicData oldest = Facade.Topic(section.ID, talker);
+            TopicData newest = null;
+            for (int i = 0; i < 20; i++) newest = Facade.Topic(section.ID, talker);
+
+            string page1 = new Site().Page("TopicList.aspx?ParentCatalogID=" + section.ID);
+            string page2 = new Site().Page("TopicList.aspx?ParentCatalogID=" + section.ID + "&PageIndex=2");
+
+            Assert.Contains(">" + newest.Title + "</a>", page1);
+            Assert.DoesNotContain(oldest.Title, page1);
+            Assert.Contains(">" + oldest.Title + "</a>", page2);
+            Assert.Contains(section.Name, page1);
+        }
+
+        [Fact]
+        public void TopicShowsItsTextAndRepliesAndCountsClicks()
+        {
+            var talker = Facade.Register();
+            CatalogData section = Facade.Section();
+            TopicData topic = Facade.Topic(section.ID, talker);
+            ReplyData reply = Facade.Reply(topic.ID, talker, "first answer");
+
+            Site site = new Site();
+            string html = site.Page("TopicViewer.aspx?ID=" + topic.ID);
+            site.Page("TopicViewer.aspx?ID=" + topic.ID);
+
+            Assert.Contains(topic.TextContent, html);
+            Assert.Contains(reply.Title, html);
+            Assert.Contains("first answer", html);
+            Assert.Equal(2, Facade.Topics(section.ID).Single().ClickCount);
+        }
+
+        [Fact]
+        public void RssListsTheNewestTopics()
+        {
+            TopicData topic = Facade.Topic(Facade.Section().ID, Facade.Register());
+
+            var response = new Site().Get("RSSPage.aspx");
+            XDocument rss = XDocument.Parse(response.Content.ReadAsStringAsync().Result);
+
+            Assert.Equal("text/xml", response.Content.Headers.ContentType.MediaType);
+            XElement item = rss.Root.Element("channel").Elements("item").First();
+            Assert.Equal(topic.Title, item.Element("title").Value);
+            Assert.Equal("./TopicViewer.aspx?ID=" + topic.ID, item.Element("link").Value);
+        }
+
+        [Fact]
+        public void WhosOnlineListsTheVisitorAndTheTopBarCountsIt()
+        {
+            Site watcher = new Site();
+            string before = watcher.Page("WhosOnline.aspx");
+            new Site().Page("Default.aspx");
+            string after = watcher.Page("WhosOnline.aspx");
+
+            int count = int.Parse(Site.Label(after, "m_aspOnlineUserCount_Lab").Replace(",", ""));
+            Assert.Equal(int.Parse(Site.Label(before, "m_aspOnlineUserCount_Lab").Replace(",", "")) + 1, count);
+            Assert.Equal(count, Regex.Matches(after, "m_aspUserName_label_[0-9]+\">来宾<").Count);
+        }
+
+        [Fact]
+        public void AttachmentDownloadsWithItsBytes()
+        {
+            var talker = Facade.Register();
+            byte[] bytes = Encoding.UTF8.GetBytes("downloaded bytes " + Guid.NewGuid());
+            TopicData topic = Facade.Topic(Facade.Section().ID, talker, upfile: Facade.Upfile(talker, "notes.txt", "text/plain", bytes));
+
+            Site site = new Site();
+            string html = site.Page("TopicViewer.aspx?ID=" + topic.ID);
+            string link = Regex.Match(html, "href=\"([^\"]*VirtualDown.aspx[^\"]*)\"").Groups[1].Value.Replace("&amp;", "&");
+
+            Assert.Equal(bytes, site.Get(link).Content.ReadAsByteArrayAsync().Result);
+        }
+
+        [Fact]
+        public void UnknownSectionGivesAPage()
+        {
+            string html = new Site().Page("TopicList.aspx?ParentCatalogID=987654321");
+            new Site().Page("TopicList.aspx?ParentCatalogID=-1");
+
+            Assert.DoesNotContain("TopicViewer.aspx?ID=", html);
+        }
+    }
+}
