@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
@@ -22,6 +23,31 @@ namespace Com.Altatro.Tests
         public string Page(string url)
         {
             return Get(url).Content.ReadAsStringAsync().Result;
+        }
+
+        /// <summary>Posts the page's form back as the browser does when the control whose ID ends in target is clicked.</summary>
+        public HttpResponseMessage PostBack(string url, string html, string target, params string[] idAndValues)
+        {
+            List<KeyValuePair<string, string>> form = new List<KeyValuePair<string, string>>();
+            foreach (Match m in Regex.Matches(html, "<input type=\"hidden\" name=\"(__[A-Z]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                if (!m.Groups[1].Value.StartsWith("__EVENT")) form.Add(Field(m.Groups[1].Value, WebUtility.HtmlDecode(m.Groups[2].Value)));
+            form.Add(Field("__EVENTTARGET", Name(html, target)));
+            form.Add(Field("__EVENTVALIDATION", Regex.Match(html, "id=\"__EVENTVALIDATION\" value=\"([^\"]*)\"").Groups[1].Value));
+            for (int i = 0; i < idAndValues.Length; i += 2)
+                form.Add(Field(Name(html, idAndValues[i]), idAndValues[i + 1]));
+            HttpResponseMessage response = m_client.PostAsync(url, new FormUrlEncodedContent(form)).Result;
+            Assert200(response);
+            return response;
+        }
+
+        private static string Name(string html, string id)
+        {
+            return Regex.Match(html, "(ctl00\\$[^\"'&]*\\$" + id + ")[\"'&]").Groups[1].Value;
+        }
+
+        private static KeyValuePair<string, string> Field(string name, string value)
+        {
+            return new KeyValuePair<string, string>(name, value);
         }
 
         public static string Label(string html, string id)

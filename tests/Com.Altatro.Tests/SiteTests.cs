@@ -77,14 +77,20 @@ namespace Com.Altatro.Tests
         [Fact]
         public void WhosOnlineListsTheVisitorAndTheTopBarCountsIt()
         {
+            // Sessions of earlier tests were last active before this second.
+            System.Threading.Thread.Sleep(1100);
+            DateTime since = DateTime.Now;
+            since = since.AddTicks(-(since.Ticks % TimeSpan.TicksPerSecond));
             Site watcher = new Site();
-            string before = watcher.Page("WhosOnline.aspx");
+            watcher.Page("Default.aspx");
             new Site().Page("Default.aspx");
-            string after = watcher.Page("WhosOnline.aspx");
+            string html = watcher.Page("WhosOnline.aspx");
 
-            int count = int.Parse(Site.Label(after, "m_aspOnlineUserCount_Lab").Replace(",", ""));
-            Assert.Equal(int.Parse(Site.Label(before, "m_aspOnlineUserCount_Lab").Replace(",", "")) + 1, count);
-            Assert.Equal(count, Regex.Matches(after, "m_aspUserName_label_[0-9]+\">来宾<").Count);
+            var times = Regex.Matches(html, "m_aspLastActiveTime_label_[0-9]+\" Formatter=\"[^\"]*\">([^<]*)<").Cast<Match>()
+                .Select(m => DateTime.ParseExact(m.Groups[1].Value, "yyyy-MM-dd HH:mm:ss", null)).ToList();
+            Assert.Equal(2, times.Count(t => t >= since));
+            Assert.Equal(times.Count, int.Parse(Site.Label(html, "m_aspOnlineUserCount_Lab").Replace(",", "")));
+            Assert.Equal(times.Count, Regex.Matches(html, "m_aspUserName_label_[0-9]+\">来宾<").Count);
         }
 
         [Fact]

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="AjaxCmdReceiver.aspx.cs" Inherits="Com.Altatro.ForumStart.AjaxCmdReceiver" %>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="MyVCodeImagePage.aspx.cs" Inherits="Com.Altatro.ForumStart.PageCtrls.Utils.MyVCodeImagePage" %>
