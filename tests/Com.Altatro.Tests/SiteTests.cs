@@ -89,7 +89,8 @@ namespace Com.Altatro.Tests
             var times = Regex.Matches(html, "m_aspLastActiveTime_label_[0-9]+\" Formatter=\"[^\"]*\">([^<]*)<").Cast<Match>()
                 .Select(m => DateTime.ParseExact(m.Groups[1].Value, "yyyy-MM-dd HH:mm:ss", null)).ToList();
             Assert.Equal(2, times.Count(t => t >= since));
-            Assert.Equal(times.Count, int.Parse(Site.Label(html, "m_aspOnlineUserCount_Lab").Replace(",", "")));
+            // Counted in the same request, after the list: a session may time out in between.
+            Assert.InRange(int.Parse(Site.Label(html, "m_aspOnlineUserCount_Lab").Replace(",", "")), 2, times.Count);
             Assert.Equal(times.Count, Regex.Matches(html, "m_aspUserName_label_[0-9]+\">来宾<").Count);
         }
 
