@@ -47,7 +47,8 @@ namespace Com.Altatro.Tests
             Post("a guest", "");
             Post("", Facade.Unique("nameless "));
 
-            Assert.Equal(before == null ? -1 : before.ID, NewestMessage() == null ? -1 : NewestMessage().ID);
+            LWordView after = NewestMessage();
+            Assert.Equal(before == null ? -1 : before.ID, after == null ? -1 : after.ID);
         }
 
         [Theory]

@@ -30,9 +30,8 @@ namespace Com.Altatro.Tests
         {
             List<KeyValuePair<string, string>> form = new List<KeyValuePair<string, string>>();
             foreach (Match m in Regex.Matches(html, "<input type=\"hidden\" name=\"(__[A-Z]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                if (!m.Groups[1].Value.StartsWith("__EVENT")) form.Add(Field(m.Groups[1].Value, WebUtility.HtmlDecode(m.Groups[2].Value)));
+                if (m.Groups[1].Value != "__EVENTTARGET") form.Add(Field(m.Groups[1].Value, WebUtility.HtmlDecode(m.Groups[2].Value)));
             form.Add(Field("__EVENTTARGET", Name(html, target)));
-            form.Add(Field("__EVENTVALIDATION", Regex.Match(html, "id=\"__EVENTVALIDATION\" value=\"([^\"]*)\"").Groups[1].Value));
             for (int i = 0; i < idAndValues.Length; i += 2)
                 form.Add(Field(Name(html, idAndValues[i]), idAndValues[i + 1]));
             HttpResponseMessage response = m_client.PostAsync(url, new FormUrlEncodedContent(form)).Result;

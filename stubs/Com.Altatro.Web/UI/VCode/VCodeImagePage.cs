@@ -13,6 +13,7 @@ namespace Com.Altatro.Web.UI.VCode
     {
         private const string g_chars = "abcdefghjkmnpqrstuvwxyz23456789";
         private const int g_imageHeight = 40;
+        private static readonly RandomNumberGenerator g_random = RandomNumberGenerator.Create();
 
         public abstract int MinChars { get; }
         public abstract int MaxChars { get; }
@@ -57,7 +58,7 @@ namespace Com.Altatro.Web.UI.VCode
         private static int Next(int range)
         {
             byte[] buffer = new byte[4];
-            using (RandomNumberGenerator random = RandomNumberGenerator.Create()) random.GetBytes(buffer);
+            g_random.GetBytes(buffer);
             return (int)(BitConverter.ToUInt32(buffer, 0) % (uint)Math.Max(range, 1));
         }
     }
