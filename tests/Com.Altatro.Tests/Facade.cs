@@ -27,10 +27,10 @@ namespace Com.Altatro.Tests
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
         }
 
-        public static RegTalkerData Register(string pass = "secret1")
+        public static RegTalkerData Register(string pass = "secret1", string name = null)
         {
             RegTalkerData talker = new RegTalkerData();
-            talker.TalkerName = Unique("m");
+            talker.TalkerName = name ?? Unique("m");
             talker.TalkerPass = MD5EncryptService.Encrypt(pass);
             talker.RegTime = DateTime.Now;
             new RegTalkerServiceProxy().Append(talker);

@@ -1,3 +1,4 @@
+using System.Net;
 using System.Text.RegularExpressions;
 using Com.Altatro.Model.Msg;
 using Com.Altatro.ServiceFacade.Integration.Proxy;
@@ -37,6 +38,18 @@ namespace Com.Altatro.Tests
             Assert.Equal("a guest", first.Groups[1].Value);
             Assert.Equal(text, first.Groups[2].Value);
             Assert.Equal(text, NewestMessage().TextContent);
+        }
+
+        [Fact]
+        public void MarkupInAMessageIsShownAsTextWithItsLineBreaks()
+        {
+            string text = Facade.Unique("1 < 2 and <b>bold</b>\nnext line ");
+
+            string html = Post("a <i>guest</i>", text);
+
+            Assert.Contains(">a &lt;i&gt;guest&lt;/i&gt;<", html);
+            Assert.Contains(">" + WebUtility.HtmlEncode(text).Replace("\n", "<br />") + "<", html);
+            Assert.DoesNotContain("<b>bold</b>", html);
         }
 
         [Fact]

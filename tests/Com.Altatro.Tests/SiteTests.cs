@@ -1,9 +1,12 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Com.Altatro.Model.Msg;
+using Com.Altatro.Model.People;
+using Com.Altatro.ServiceFacade.Integration.Proxy;
 using Xunit;
 
 namespace Com.Altatro.Tests
@@ -16,12 +19,19 @@ namespace Com.Altatro.Tests
         {
             CatalogData top = Facade.Section();
             CatalogData sub = Facade.Section(top.ID);
+            var talker = Facade.Register(name: Facade.Unique("<i>m</i>"));
+            TopicData topic = Facade.Topic(sub.ID, talker, Facade.Unique("<b>t</b>"));
 
+            // The list is cached for two minutes: this is the only test that reads it.
             string html = new Site().Page("CatalogList.aspx");
 
             Assert.Contains(">" + top.Name + "</a>", html);
             Assert.Contains(">" + sub.Name + "</a>", html);
             Assert.Contains("TopicList.aspx?ParentCatalogID=" + sub.ID, html);
+            Assert.Contains(">" + WebUtility.HtmlEncode(topic.Title) + "</a>", html);
+            Assert.Contains(">" + WebUtility.HtmlEncode(talker.TalkerName) + "<", html);
+            Assert.DoesNotContain(topic.Title, html);
+            Assert.DoesNotContain(talker.TalkerName, html);
         }
 
         [Fact]
@@ -33,8 +43,9 @@ namespace Com.Altatro.Tests
             TopicData newest = null;
             for (int i = 0; i < 20; i++) newest = Facade.Topic(section.ID, talker);
 
-            string page1 = new Site().Page("TopicList.aspx?ParentCatalogID=" + section.ID);
-            string page2 = new Site().Page("TopicList.aspx?ParentCatalogID=" + section.ID + "&PageIndex=2");
+            string page1 = new Site().Page("TopicList.aspx?ParentCatalogID=" + section.ID + "&From=it's");
+            // The pager's link carries the other query values along.
+            string page2 = new Site().Page(Regex.Match(page1, "href='([^']*&From=it%27s&PageIndex=2)'").Groups[1].Value);
 
             Assert.Contains(">" + newest.Title + "</a>", page1);
             Assert.DoesNotContain(oldest.Title, page1);
@@ -61,6 +72,30 @@ namespace Com.Altatro.Tests
         }
 
         [Fact]
+        public void MarkupInPostsAndProfilesIsShownAsText()
+        {
+            var talker = Facade.Register(name: Facade.Unique("<i>m</i>"));
+            RegTalkerData profile = new RegTalkerData(Facade.View(talker));
+            profile.SignatureText = "<u>my signature</u>";
+            new RegTalkerServiceProxy().Update(profile);
+            CatalogData section = Facade.Section();
+            TopicData topic = Facade.Topic(section.ID, talker, Facade.Unique("<b>t</b>"));
+            ReplyData reply = Facade.Reply(topic.ID, talker, "<em>reply text</em>");
+
+            string viewer = new Site().Page("TopicViewer.aspx?ID=" + topic.ID);
+            string list = new Site().Page("TopicList.aspx?ParentCatalogID=" + section.ID);
+
+            foreach (string text in new[] { topic.Title, topic.TextContent, reply.TextContent, talker.TalkerName, profile.SignatureText })
+            {
+                Assert.Contains(WebUtility.HtmlEncode(text), viewer);
+                Assert.DoesNotContain(text, viewer);
+            }
+            Assert.Contains(">" + WebUtility.HtmlEncode(topic.Title) + "</a>", list);
+            Assert.Contains(">" + WebUtility.HtmlEncode(talker.TalkerName) + "</a>", list);
+            Assert.DoesNotContain(talker.TalkerName, list);
+        }
+
+        [Fact]
         public void RssListsTheNewestTopics()
         {
             TopicData topic = Facade.Topic(Facade.Section().ID, Facade.Register());
@@ -71,7 +106,7 @@ namespace Com.Altatro.Tests
             Assert.Equal("text/xml", response.Content.Headers.ContentType.MediaType);
             XElement item = rss.Root.Element("channel").Elements("item").First();
             Assert.Equal(topic.Title, item.Element("title").Value);
-            Assert.Equal("./TopicViewer.aspx?ID=" + topic.ID, item.Element("link").Value);
+            Assert.Equal(new Uri(Site.BaseUrl, "TopicViewer.aspx?ID=" + topic.ID).AbsoluteUri, item.Element("link").Value);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Web;
 
 using Com.Altatro.Web;
 using Com.Altatro.Web.RssFoundation;
@@ -36,7 +37,7 @@ namespace Com.Altatro.ForumStart.CodeLand {
                 tarRssItemTag.Title = srcTopicRoww.Title;
                 tarRssItemTag.Author = srcTopicRoww.PostTalker;
                 tarRssItemTag.PubDate = srcTopicRoww.PostTime;
-                tarRssItemTag.Link = "./TopicViewer.aspx?ID=" + srcTopicRoww.ID;
+                tarRssItemTag.Link = new Uri(HttpContext.Current.Request.Url, "./TopicViewer.aspx?ID=" + srcTopicRoww.ID).AbsoluteUri;
                 return tarRssItemTag;
             }
         }

@@ -32,15 +32,15 @@ namespace Com.Altatro.ForumStart.CodeLand {
                 context.Response.StatusCode = 404;
                 return;
             }
-            BinaryReader myReader = new BinaryReader(new FileStream(localPath, FileMode.Open));
-            context.Response.ContentType = contentType;
-            context.Response.AddHeader("Content-Disposition", "attachment; filename=" + context.Server.UrlDecode(fileName));
-            byte[] buff = new byte[2048];
-            int readCount = 0;
-            while ((readCount = myReader.Read(buff, 0, buff.Length)) > 0) {
-                context.Response.OutputStream.Write(buff, 0, readCount);
+            using (BinaryReader myReader = new BinaryReader(new FileStream(localPath, FileMode.Open, FileAccess.Read))) {
+                context.Response.ContentType = contentType;
+                context.Response.AddHeader("Content-Disposition", "attachment; filename=" + context.Server.UrlDecode(fileName));
+                byte[] buff = new byte[2048];
+                int readCount = 0;
+                while ((readCount = myReader.Read(buff, 0, buff.Length)) > 0) {
+                    context.Response.OutputStream.Write(buff, 0, readCount);
+                }
             }
-            myReader.Close();
         }
 
         #region other method

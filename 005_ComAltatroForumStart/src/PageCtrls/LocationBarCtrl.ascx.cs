@@ -32,7 +32,7 @@ namespace Com.Altatro.ForumStart.PageCtrls
                     = CodeLand.ServiceHttpd.ServiceHttpdFactory.CreateCatalogService()
                         .ViewCatalog( parentCatalogID );
                 if( catalog == null ) return newSmn;
-                newSmn.Title = catalog.Name;
+                newSmn.Title = HttpUtility.HtmlEncode( catalog.Name );
                 newSmn.Url = _rawUrl;
             }
             else if( _rawUrl.IndexOf("/TopicViewer.aspx") != -1 )
@@ -51,8 +51,8 @@ namespace Com.Altatro.ForumStart.PageCtrls
                         .ViewCatalog( parentCatalogID );
                 if( catalog == null ) return newSmn;
 
-                newSmn.ParentNode.Title = catalog.Name;
-                newSmn.Title = topic.Title;
+                newSmn.ParentNode.Title = HttpUtility.HtmlEncode( catalog.Name );
+                newSmn.Title = HttpUtility.HtmlEncode( topic.Title );
                 newSmn.Url = _rawUrl;
             }
 
@@ -62,6 +62,8 @@ namespace Com.Altatro.ForumStart.PageCtrls
 
         protected void Page_Init( Object sender , EventArgs e )
         {
+            m_location.Provider.SiteMapResolve
+                -= new SiteMapResolveEventHandler( Provider_SiteMapResolve );
             m_location.Provider.SiteMapResolve
                 += new SiteMapResolveEventHandler( Provider_SiteMapResolve );
         }

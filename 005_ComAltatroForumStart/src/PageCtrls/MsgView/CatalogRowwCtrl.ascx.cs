@@ -83,9 +83,9 @@ namespace Com.Altatro.ForumStart.PageCtrls.MsgView {
                     m_aspIconHeart_img.Attributes["Formatter"],
                     "Heart" + this.CurrentCatalog.LastTopic.IconHeart + ".gif"
                     );
-                m_aspTitle_link.Text = CodeLand.StringTool.Truncation(this.CurrentCatalog.LastTopic.Title, 32);
+                m_aspTitle_link.Text = Server.HtmlEncode(CodeLand.StringTool.Truncation(this.CurrentCatalog.LastTopic.Title, 32));
                 m_aspTitle_link.NavigateUrl = string.Format(m_aspTitle_link.Attributes["Formatter"], this.CurrentCatalog.LastTopic.ID);
-                m_aspPostTalker_label.Text = this.CurrentCatalog.LastTopic.PostTalker;
+                m_aspPostTalker_label.Text = Server.HtmlEncode(this.CurrentCatalog.LastTopic.PostTalker);
                 m_aspPostTime_label.Text = this.CurrentCatalog.LastTopic.PostTime.ToString(m_aspPostTime_label.Attributes["Formatter"]);
             }
 

@@ -38,14 +38,14 @@ namespace Com.Altatro.ForumStart.PageCtrls.MsgView
                 = String.Format( m_aspLWordID_Lab.Attributes["Formatter"] , LWord.ID );
 
             m_aspPostTalker_Lab.Text
-                = LWord.PostTalker;
+                = Server.HtmlEncode( LWord.PostTalker );
 
             m_aspPostTime_Lab.Text
                 = LWord.PostTime.ToString( m_aspPostTime_Lab.Attributes["Formatter"] );
 
             string tempTextContent;
             tempTextContent = LWord.TextContent;
-            tempTextContent = tempTextContent.Trim();
+            tempTextContent = Server.HtmlEncode( tempTextContent.Trim() );
             tempTextContent = tempTextContent.Replace("\n","<br />");
 
             m_aspTextContent_Lab.Text = tempTextContent;

@@ -52,13 +52,13 @@ namespace Com.Altatro.ForumStart.PageCtrls.MsgView {
             m_labID.Text = string.Format("ID = {0}", this.CurrentReply.ID);
 
             // 3、标题 //
-            m_labTitle.Text = this.CurrentReply.Title;
+            m_labTitle.Text = Server.HtmlEncode(this.CurrentReply.Title);
 
             // 4、发贴人头图 //
             m_imgUserHead.ImageUrl = string.Format(m_imgUserHead.Attributes["Formatter"], this.CurrentReply.PostTalker.ID);
 
             // 5、发贴人 //
-            m_labPostTalker.Text = this.CurrentReply.PostTalker.TalkerName;
+            m_labPostTalker.Text = Server.HtmlEncode(this.CurrentReply.PostTalker.TalkerName);
 
             // 6、发贴数 //
             m_labPubCount.Text = string.Format("发贴 {0}", this.CurrentReply.PostTalker.PubCount);
@@ -67,10 +67,10 @@ namespace Com.Altatro.ForumStart.PageCtrls.MsgView {
             m_labJoinedTime.Text = this.CurrentReply.PostTalker.RegTime.ToString(m_labJoinedTime.Attributes["Formatter"]);
 
             // 8、文本内容 //
-            m_labTextContent.Text = this.CurrentReply.TextContent;
+            m_labTextContent.Text = Server.HtmlEncode(this.CurrentReply.TextContent);
 
             // 9、签名文本 //
-            m_labSignatureText.Text = this.CurrentReply.PostTalker.SignatureText;
+            m_labSignatureText.Text = Server.HtmlEncode(this.CurrentReply.PostTalker.SignatureText);
 
             // 10、上传文件列表 //
             if (this.CurrentReply.UpfileList != null) {

@@ -81,10 +81,10 @@ namespace Com.Altatro.ForumStart.PageCtrls.MsgView
                                                         "Heart" + CurrentTopic.IconHeart + ".gif");
 
 
-            m_aspTitle_link.Text = CurrentTopic.Title;
+            m_aspTitle_link.Text = Server.HtmlEncode(CurrentTopic.Title);
             m_aspTitle_link.NavigateUrl = string.Format(m_aspTitle_link.Attributes["Formatter"], CurrentTopic.ID);
 
-            m_aspPostTalker_link.Text = CurrentTopic.PostTalker;
+            m_aspPostTalker_link.Text = Server.HtmlEncode(CurrentTopic.PostTalker);
 
 
             m_aspClickCount_label.Text = CurrentTopic.ClickCount.ToString("N0");
@@ -114,7 +114,7 @@ namespace Com.Altatro.ForumStart.PageCtrls.MsgView
                 m_aspLastReply_panel.Visible = true;
                 m_aspNullReply_panel.Visible = false;
 
-                m_aspReplyPostTalker_link.Text = CurrentTopic.LastReply.PostTalker;
+                m_aspReplyPostTalker_link.Text = Server.HtmlEncode(CurrentTopic.LastReply.PostTalker);
                 m_aspReplyPostTime_label.Text = CurrentTopic.LastReply.PostTime.ToString(m_aspReplyPostTime_label.Attributes["Formatter"]);
 
                 span = (DateTime.Now - CurrentTopic.LastReply.PostTime);

@@ -29,16 +29,16 @@ namespace Com.Altatro.ForumStart.PageCtrls.MsgView
             if( CurrentTopic == null ) return;
 
             m_labID.Text = String.Format( "ID = {0}" , CurrentTopic.ID );
-            m_labTitle.Text = CurrentTopic.Title;
-            m_labTextContent.Text = CurrentTopic.TextContent;
+            m_labTitle.Text = Server.HtmlEncode( CurrentTopic.Title );
+            m_labTextContent.Text = Server.HtmlEncode( CurrentTopic.TextContent );
             if( CurrentTopic.PostTalker != null )
             {
                 m_imgUserHead.ImageUrl 
                     = String.Format( m_imgUserHead.Attributes["Formatter"] , CurrentTopic.PostTalker.ID );
-                m_labPostTalker.Text = CurrentTopic.PostTalker.TalkerName;
+                m_labPostTalker.Text = Server.HtmlEncode( CurrentTopic.PostTalker.TalkerName );
                 m_labPubCount.Text = String.Format( "发贴 {0}" , CurrentTopic.PostTalker.PubCount );
                 m_labJoinedTime.Text = CurrentTopic.PostTalker.RegTime.ToString( m_labJoinedTime.Attributes["Formatter"] );
-                m_labSignatureText.Text = CurrentTopic.PostTalker.SignatureText;
+                m_labSignatureText.Text = Server.HtmlEncode( CurrentTopic.PostTalker.SignatureText );
             }
 
             if( CurrentTopic.UpfileList != null )

@@ -43,7 +43,7 @@ namespace Com.Altatro.ForumStart.PageCtrls.PeopleView {
                 m_aspUserName_label.Text = "来宾";
             }
             else {
-                m_aspUserName_label.Text = sUserName;
+                m_aspUserName_label.Text = Server.HtmlEncode(sUserName);
             }
 
             m_aspLastActiveTime_label.Text = this.CurrentOnlineUser.ActiveTime.ToString(m_aspLastActiveTime_label.Attributes["Formatter"]);

@@ -48,25 +48,25 @@ namespace Com.Altatro.ForumStart.PageCtrls.PeopleView {
                 return;
             }
 
-            m_aspTalkerName_Lab.Text = this.TalkerInfo.TalkerName;
+            m_aspTalkerName_Lab.Text = Server.HtmlEncode(this.TalkerInfo.TalkerName);
 
             m_aspLastLoginTime_Lab.Text = this.TalkerInfo.LastLoginTime.ToString();
 
             m_aspLastLoginIP_Lab.Text = this.TalkerInfo.LastLoginIP;
 
-            m_aspSignatureText_Lab.Text = this.TalkerInfo.SignatureText;
+            m_aspSignatureText_Lab.Text = Server.HtmlEncode(this.TalkerInfo.SignatureText);
 
-            m_aspPersonalIntro_Lab.Text = this.TalkerInfo.PersonalIntro;
+            m_aspPersonalIntro_Lab.Text = Server.HtmlEncode(this.TalkerInfo.PersonalIntro);
 
             m_aspBirthDate_Lab.Text = this.TalkerInfo.BirthDate.ToString();
 
-            m_aspBirthPlace_Lab.Text = this.TalkerInfo.BirthPlace;
+            m_aspBirthPlace_Lab.Text = Server.HtmlEncode(this.TalkerInfo.BirthPlace);
 
-            m_aspQQ_Lab.Text = this.TalkerInfo.QQ;
+            m_aspQQ_Lab.Text = Server.HtmlEncode(this.TalkerInfo.QQ);
 
-            m_aspMSN_Lab.Text = this.TalkerInfo.MSN;
+            m_aspMSN_Lab.Text = Server.HtmlEncode(this.TalkerInfo.MSN);
 
-            m_aspPersonalWeb_Lab.Text = this.TalkerInfo.PersonalWeb;
+            m_aspPersonalWeb_Lab.Text = Server.HtmlEncode(this.TalkerInfo.PersonalWeb);
 
 		}
     }

@@ -14,7 +14,7 @@ namespace Com.Altatro.ForumStart.PageCtrls.PeopleView
         protected void Page_Load( object sender , EventArgs e )
         {
             if( CodeLand.Visitor.Current.IsAuthenticated )
-                m_aspTalkerName_Link.Text = CodeLand.Visitor.Current.TalkerName;
+                m_aspTalkerName_Link.Text = Server.HtmlEncode( CodeLand.Visitor.Current.TalkerName );
         }
 
         protected override void OnPreRender( EventArgs e )

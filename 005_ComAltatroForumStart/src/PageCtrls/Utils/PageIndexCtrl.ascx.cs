@@ -135,21 +135,21 @@ namespace Com.Altatro.ForumStart.PageCtrls.Utils
                 if (string.IsNullOrEmpty(Request.QueryString[qKey]))
                     continue;
 
-                m_navigationURL += string.Format("&{0}={1}", qKey, Request.QueryString[qKey]);
+                m_navigationURL += string.Format("&{0}={1}", HttpUtility.UrlEncode(qKey), HttpUtility.UrlEncode(Request.QueryString[qKey]));
             }
             m_navigationURL += "&PageIndex=__PageIndex__";
 
             m_lnkPrev.NavigateUrl = "javascript: ;";
             m_lnkNext.NavigateUrl = "javascript: ;";
 
-            PageIndexURL[] dataSource = new PageIndexURL[GroupSize];
+            PageIndexURL[] dataSource = new PageIndexURL[Math.Min(GroupSize, MaxPage)];
 
             int groupNo = (CurrPageIndex - 1) / GroupSize;
             for (int i = 0; i < dataSource.Length; i++)
             {
                 int index = i + 1 + groupNo * GroupSize;
 
-                if (index > MaxPage - 1)
+                if (groupNo * GroupSize + dataSource.Length > MaxPage)
                     index = MaxPage - dataSource.Length + i + 1;
 
                 dataSource[i].Index = index;
