@@ -209,7 +209,7 @@ namespace Com.Altatro.DBTask.SQLServer2005
                     RegTalkerEntity talkerEntity = hibernateSession.Get<RegTalkerEntity>(talkerID);
                     // An unknown ID changes nothing, but the transaction still commits.
                     if (talkerEntity != null)
-                        talkerEntity._PubCount += 1;
+                        talkerEntity._PubCount += detaCount;
 
                     hibernateSession.Flush();
                     transaction.Commit();
@@ -237,7 +237,7 @@ namespace Com.Altatro.DBTask.SQLServer2005
                     RegTalkerEntity talkerEntity = hibernateSession.Get<RegTalkerEntity>(talkerID);
                     // An unknown ID changes nothing, but the transaction still commits.
                     if (talkerEntity != null)
-                        talkerEntity._DelCount += 1;
+                        talkerEntity._DelCount += detaCount;
 
                     hibernateSession.Flush();
                     transaction.Commit();

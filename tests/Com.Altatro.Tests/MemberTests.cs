@@ -1,4 +1,5 @@
 using System;
+using Com.Altatro.DBTask.SQLServer2005;
 using Com.Altatro.Model;
 using Com.Altatro.Model.People;
 using Com.Altatro.SecurityUtil;
@@ -72,6 +73,11 @@ namespace Com.Altatro.Tests
 
             Assert.Equal(2, Facade.View(talker).PubCount);
             Assert.Equal(2, new TopicServiceProxy().ViewTopic(topic.ID).PostTalker.PubCount);
+
+            new RegTalkerDBTaskImpl().UpdatePubCount(talker.ID, 3);
+            new RegTalkerDBTaskImpl().UpdateDelCount(talker.ID, 2);
+            Assert.Equal(5, Facade.View(talker).PubCount);
+            Assert.Equal(2, Facade.View(talker).DelCount);
         }
     }
 }

@@ -31,6 +31,25 @@ namespace Com.Altatro.Tests
         }
 
         [Fact]
+        public void PageWindowLimitsOnlyTheFirstLevel()
+        {
+            CatalogData top = Facade.Section();
+            CatalogData sub = Facade.Section(top.ID);
+            CatalogData first = Facade.Section(sub.ID);
+            CatalogData second = Facade.Section(sub.ID);
+            CatalogWhereCondition wc = new CatalogWhereCondition();
+            wc.ParentIDArray = new[] { top.ID };
+            wc.PageIndex = 1;
+            wc.PageSize = 1;
+            wc.FindDepth = 2;
+            int total;
+
+            CatalogRoww subRoww = Assert.Single(new CatalogServiceProxy().GetCatalogList(wc, out total));
+            Assert.Equal(sub.ID, subRoww.ID);
+            Assert.Equal(new[] { first.ID, second.ID }, subRoww.SubCatalogList.Select(c => c.ID));
+        }
+
+        [Fact]
         public void SectionIsAppendedUpdatedAndDeleted()
         {
             CatalogData section = Facade.Section();

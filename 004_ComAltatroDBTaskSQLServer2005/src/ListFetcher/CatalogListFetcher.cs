@@ -30,7 +30,7 @@ namespace Com.Altatro.DBTask.SQLServer2005.ListFetcher
             // stops early once a level comes back empty.
             while (count < wc.FindDepth)
             {
-                subCatalogList = FetchSubCatalog(wc);               //从数据库抓取一层子级栏目
+                subCatalogList = FetchSubCatalog(wc, count == 0);               //从数据库抓取一层子级栏目
 
                 if (subCatalogList == null || subCatalogList.Count < 1) break;
 
@@ -51,7 +51,7 @@ namespace Com.Altatro.DBTask.SQLServer2005.ListFetcher
             return totalList;
         }
 
-        private IList<CatalogEntity> FetchSubCatalog(CatalogWhereCondition wc)
+        private IList<CatalogEntity> FetchSubCatalog(CatalogWhereCondition wc, bool firstLevel)
         {
             IList<CatalogEntity> entityList = null;
             using (ISession session = NHibernateHelper.OpenSession())
@@ -62,10 +62,13 @@ namespace Com.Altatro.DBTask.SQLServer2005.ListFetcher
                 foreach (string key in paramDict.Keys)
                     query.SetParameter(key, paramDict[key]);
 
-                // PageIndex starts at 1: page 3 with size 20 skips 40 rows. The same page window
-                // is applied to every level's query.
-                query.SetFirstResult((wc.PageIndex - 1) * wc.PageSize);
-                query.SetMaxResults(wc.PageSize);
+                // PageIndex starts at 1: page 3 with size 20 skips 40 rows. The page window is
+                // applied to the first level's query only; the levels below are fetched whole.
+                if (firstLevel)
+                {
+                    query.SetFirstResult((wc.PageIndex - 1) * wc.PageSize);
+                    query.SetMaxResults(wc.PageSize);
+                }
 
                 entityList = query.List<CatalogEntity>();
             }
