@@ -44,7 +44,7 @@ namespace Com.Altatro.Model.Msg
 				post.TalkerName = data.PostTalker;
 			this.PostTalker = post;
 			this.PostTime = data.PostTime;
-			// ClientIP is not copied and stays null.
+			this.ClientIP = data.ClientIP;
 			this.TextContent = data.TextContent;
 		}
 

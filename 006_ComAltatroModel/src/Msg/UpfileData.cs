@@ -121,10 +121,10 @@ namespace Com.Altatro.Model.Msg
 		{
 			// FileMode.Create replaces an existing file at filePath. A missing directory in the
 			// path throws instead of being created.
-			FileStream fs = new FileStream(filePath, FileMode.Create);
-			fs.Write(this.Content, 0, this.SizeLen);
-			fs.Flush();
-			fs.Close();
+			using (FileStream fs = new FileStream(filePath, FileMode.Create)) {
+				fs.Write(this.Content, 0, this.SizeLen);
+				fs.Flush();
+			}
 		}
 		
 	} // class
