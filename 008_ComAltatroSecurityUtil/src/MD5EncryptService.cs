@@ -17,9 +17,9 @@ namespace Com.Altatro.SecurityUtil {
 		}
 
 		public static byte[] Encrypt(byte[] src) {
-			System.Security.Cryptography.MD5CryptoServiceProvider md5Hasher = new MD5CryptoServiceProvider();
-
-			return md5Hasher.ComputeHash(src);
+			using (System.Security.Cryptography.MD5CryptoServiceProvider md5Hasher = new MD5CryptoServiceProvider()) {
+				return md5Hasher.ComputeHash(src);
+			}
 		}
 	}
 }

@@ -25,7 +25,7 @@ namespace Com.Altatro.SecurityUtil {
 			String str = "";
 
 			for(int nI = 0; nI < length;) {
-				int nChar = NextInt(48, 122);
+				int nChar = NextInt(48, 123);
 
 				// Skips punctuation codes without advancing nI.
 				if((nChar >= 58 && nChar <= 64) || (nChar >= 91 && nChar <= 96)) {
