@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="TopBarCtrl.aspx.cs" Inherits="Com.Altatro.ForumStart.PageCtrls.TopBarCtrl" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="TopBarCtrl.ascx.cs" Inherits="Com.Altatro.ForumStart.PageCtrls.TopBarCtrl" %>
 <div>
     <a href="<%= ResolveUrl("~/Default.aspx") %>">首页</a> |
     <asp:HyperLink ID="m_aspOpenDown" runat="server" NavigateUrl="~/OpenDown.aspx" Text="开放下载" /> |

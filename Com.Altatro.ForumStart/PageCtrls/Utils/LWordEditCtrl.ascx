@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="LWordEditCtrl.aspx.cs" Inherits="Com.Altatro.ForumStart.PageCtrls.Utils.LWordEditCtrl" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="LWordEditCtrl.ascx.cs" Inherits="Com.Altatro.ForumStart.PageCtrls.Utils.LWordEditCtrl" %>
 <asp:Panel ID="m_aspRoot_Panel" runat="server">
     <a name="post"></a>
     名字 <asp:TextBox ID="m_aspPostTalker_Text" runat="server" MaxLength="255" /><br />

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="LoginCtrl.aspx.cs" Inherits="Com.Altatro.ForumStart.PageCtrls.Utils.LoginCtrl" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="LoginCtrl.ascx.cs" Inherits="Com.Altatro.ForumStart.PageCtrls.Utils.LoginCtrl" %>
 <table>
     <tr><td>用户名</td><td>
         <asp:TextBox ID="m_aspTalkerName_Text" runat="server" MaxLength="255" />

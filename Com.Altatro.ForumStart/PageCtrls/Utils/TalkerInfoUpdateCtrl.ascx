@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="TalkerInfoUpdateCtrl.aspx.cs" Inherits="Com.Altatro.ForumStart.PageCtrls.Utils.TalkerInfoUpdateCtrl" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="TalkerInfoUpdateCtrl.ascx.cs" Inherits="Com.Altatro.ForumStart.PageCtrls.Utils.TalkerInfoUpdateCtrl" %>
 <table>
     <tr><td>签名</td><td><asp:TextBox ID="m_aspSignatureText_Text" runat="server" MaxLength="255" /></td></tr>
     <tr><td>简介</td><td><asp:TextBox ID="m_aspPersonalIntro_Text" runat="server" TextMode="MultiLine" /></td></tr>

@@ -125,7 +125,7 @@ namespace Com.Altatro.ForumStart.PageCtrls.Utils
 				redirectEvent(login, args);
 		}
 		private static readonly String g_jsID = "__Com.Altatro.ForumStart.PageCtrls.Utils.LoginCtrl.Js";
-		private static readonly String g_js = "{0}/Js/LoginCtrl.js";
+		private static readonly String g_js = "{0}/JS/LoginCtrl.js";
 
         private List<IValidator> m_validatorList = new List<IValidator>();
 		protected override void OnPreRender(EventArgs e)
