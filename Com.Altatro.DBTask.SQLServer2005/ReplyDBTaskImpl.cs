@@ -197,18 +197,18 @@ namespace Com.Altatro.DBTask.SQLServer2005
             IConverter<RegTalkerEntity, RegTalkerView> talkerCvt = new RegTalkerViewConverter();
             foreach (object obj in objList)
             {
-                ReplyView currTopic = cvt.Convert( (ReplyEntity)((object[])obj)[0] );
+                ReplyView currReply = cvt.Convert( (ReplyEntity)((object[])obj)[0] );
                 RegTalkerView talker = talkerCvt.Convert((RegTalkerEntity)((object[])obj)[1]);
-                currTopic.PostTalker = talker;
+                currReply.PostTalker = talker;
 
                 ReplyUpfileWhereCondition ruWC = new ReplyUpfileWhereCondition();
-                ruWC.ReplyIDArray = new int[] { currTopic.ID };
+                ruWC.ReplyIDArray = new int[] { currReply.ID };
                 ruWC.PageIndex = 1; ruWC.PageSize = 2048;
                 int recordCount = -1;
                 IList<UpfileView> upfileList = MyDBTaskFactory.CreateUpfileDBTask().ViewUpfileList(ruWC, out recordCount);
-                currTopic.UpfileList = upfileList;
+                currReply.UpfileList = upfileList;
 
-                viewList.Add(currTopic);
+                viewList.Add(currReply);
             }
 
             return viewList;

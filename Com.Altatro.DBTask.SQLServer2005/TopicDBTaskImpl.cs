@@ -193,17 +193,17 @@ namespace Com.Altatro.DBTask.SQLServer2005
 			
 			IConverter<TopicEntity, TopicRoww> converter = 
 										new TopicRowwConverter();
-			List<TopicEntity> views = 
+			List<TopicEntity> entities = 
 				MyListFetcher.Fetch(wc, out totalRecords)
 					as List<TopicEntity>;
 			// If the fetcher's result is not a List<TopicEntity>, callers get null, not an empty
 			// list.
-			if(views == null) 
+			if(entities == null) 
 				return null;
 
-			foreach(TopicEntity view in views)
+			foreach(TopicEntity entity in entities)
 			{
-				TopicRoww topicRoww = converter.Convert(view);
+				TopicRoww topicRoww = converter.Convert(entity);
 				retTable.Add(topicRoww);
 			}
 			
@@ -227,17 +227,17 @@ namespace Com.Altatro.DBTask.SQLServer2005
 				// missing.
 				if(objView == null) return null;
 
-				TopicEntity topicView = 
+				TopicEntity topicEntity = 
 					(TopicEntity)((object[])objView)[0];
-				RegTalkerEntity talkerView = 
+				RegTalkerEntity talkerEntity = 
 					(RegTalkerEntity)((object[])objView)[1];
-				IConverter<TopicEntity, TopicView>   converter0
+				IConverter<TopicEntity, TopicView>   topicConverter
 					 = new TopicViewConverter();
-				IConverter<RegTalkerEntity, RegTalkerView> converter1
+				IConverter<RegTalkerEntity, RegTalkerView> talkerConverter
 					 = new RegTalkerViewConverter();
 					
-				retObj = converter0.Convert(topicView);
-				retObj.PostTalker = converter1.Convert(talkerView);
+				retObj = topicConverter.Convert(topicEntity);
+				retObj.PostTalker = talkerConverter.Convert(talkerEntity);
 
 				//添加附件
 				TopicUpfileWhereCondition wc = new TopicUpfileWhereCondition();

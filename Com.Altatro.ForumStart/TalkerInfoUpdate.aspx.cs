@@ -43,9 +43,9 @@ namespace Com.Altatro.ForumStart
 
         private static void TalkerInfoUpdateCtrl_OkEvent(Object sender, EventArgs e)
         {
-            TalkerInfoUpdateCtrl LoginCtrl = (TalkerInfoUpdateCtrl)sender;
+            TalkerInfoUpdateCtrl infoUpdateCtrl = (TalkerInfoUpdateCtrl)sender;
 
-            Com.Altatro.Model.People.RegTalkerData newData = LoginCtrl.GetNewTalker();
+            Com.Altatro.Model.People.RegTalkerData newData = infoUpdateCtrl.GetNewTalker();
 
             // A null result from the control means nothing is saved.
             if (newData != null)

@@ -42,7 +42,7 @@ namespace Com.Altatro.Model.Msg
 
 		#endregion
 
-		#region Constructors and Destructors
+		#region IModel Members
 
 		public int ID
 		{

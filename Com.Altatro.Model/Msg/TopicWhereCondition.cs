@@ -60,7 +60,7 @@ namespace Com.Altatro.Model.Msg
 		public override string GetCacheKey()
 		{
 			string key = "";
-			key += string.Format("ParentCtalogID = {0}, ",		ParentCatalogID);
+			key += string.Format("ParentCatalogID = {0}, ",		ParentCatalogID);
 			// A null Title formats as nothing, giving "Title = , ", the same key text as an empty
 			// string.
 			key += string.Format("Title = {0}, ",				Title);

@@ -60,7 +60,7 @@ namespace Com.Altatro.ServiceFacade.Integration.Proxy
         public IList<LWordView> ViewLWordList(LWordWhereCondition wc, out int totalRecords)
         {
             totalRecords = 0;
-            IList<LWordView> LWords = null;
+            IList<LWordView> lwords = null;
             ILWordService service = new LWordServiceCore();
             ILWordExtension ext = MyExtensionFactory.CreateLWordExtension();
             using (service)
@@ -70,11 +70,11 @@ namespace Com.Altatro.ServiceFacade.Integration.Proxy
                     service.CurrentActor = CurrentActor;
                     ext.CurrentActor = CurrentActor;
                     ext.BeforeViewLWordList(wc);
-                    LWords = service.ViewLWordList(wc, out totalRecords);
-                    ext.BehindViewLWordList(wc, LWords);
+                    lwords = service.ViewLWordList(wc, out totalRecords);
+                    ext.BehindViewLWordList(wc, lwords);
                 }
             }
-            return LWords;
+            return lwords;
         }
 
         /// <summary>

@@ -170,7 +170,7 @@ namespace Com.Altatro.ForumStart.PageCtrls.Utils
         }
 
 
-        #region Registe New Script Src
+        #region Register New Script Src
 
         private const string JS_ID
         = "__Com.Altatro.ForumStart.PageCtrls.Utils.PageIndexCtrl.JS";

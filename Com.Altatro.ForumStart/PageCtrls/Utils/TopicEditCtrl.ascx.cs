@@ -89,7 +89,7 @@ namespace Com.Altatro.ForumStart.PageCtrls.Utils
         #endregion
 
 
-        #region Method Mebers
+        #region Method Members
 
         public TopicData GetNewTopic()
         {
