@@ -44,9 +44,7 @@ namespace Com.Altatro.ConfigSettings
         {
             AltatroConfigManager instance = new AltatroConfigManager();
             if (confNode == null) return instance;
-            XmlNode node = null;
-
-            node = confNode.SelectSingleNode("dalConfig");
+            XmlNode node = confNode.SelectSingleNode("dalConfig");
             if (node != null) instance.m_dalConfig = DALConfig.CreateInstance(node);
             node = confNode.SelectSingleNode("extensionConfig");
             if (node != null) instance.m_extensionConfig = ExtensionConfig.CreateInstance(node);

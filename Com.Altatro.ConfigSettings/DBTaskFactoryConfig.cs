@@ -29,8 +29,7 @@ namespace Com.Altatro.ConfigSettings
 
             DBTaskFactoryConfig instance = new DBTaskFactoryConfig();
 
-            XmlAttribute attr = null;
-            attr = confNode.Attributes["ID"];
+            XmlAttribute attr = confNode.Attributes["ID"];
             if (attr == null) throw new XmlException("dbTaskFactory 标记缺失 ID 属性");
             instance.m_ID = attr.Value;
 

@@ -25,8 +25,7 @@ namespace Com.Altatro.ConfigSettings
 
             ExtensionFactoryConfig instance = new ExtensionFactoryConfig();
 
-            XmlAttribute attr = null;
-            attr = confNode.Attributes["priority"];
+            XmlAttribute attr = confNode.Attributes["priority"];
             // Priority is optional and defaults to 0. A non-numeric value throws FormatException,
             // and one outside the int range throws OverflowException.
             if (attr != null) instance.m_priority = Convert.ToInt32(attr.Value);

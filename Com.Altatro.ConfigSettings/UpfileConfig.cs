@@ -32,9 +32,7 @@ namespace Com.Altatro.ConfigSettings
             // Only isLocalPath="true" keeps the text as written. A missing attribute or any other
             // value is mapped with MapPath, for example "~/upload" to a folder under the site
             // root. This needs HttpContext.Current, so it only works inside a request.
-            bool isLocalPath = true;
-            isLocalPath &= attr != null;
-            isLocalPath &= attr != null && attr.Value == "true";
+            bool isLocalPath = attr != null && attr.Value == "true";
             if (!isLocalPath) instance.m_serverPath = HttpContext.Current.Server.MapPath(instance.m_serverPath);
             
             return instance;

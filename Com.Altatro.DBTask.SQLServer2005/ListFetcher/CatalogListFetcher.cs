@@ -84,8 +84,7 @@ namespace Com.Altatro.DBTask.SQLServer2005.ListFetcher
             string where = this.BuildWhere(wc, paramDict);
             string orderBy = this.BuildOrderBy(wc.OrderBy);
 
-            string hql = null;
-            hql = "from CatalogEntity entity where {0} order by {1}";
+            string hql = "from CatalogEntity entity where {0} order by {1}";
             hql = string.Format(hql, where, orderBy);
             return hql;
         }

@@ -45,8 +45,7 @@ namespace Com.Altatro.DBTask.SQLServer2005.ListFetcher
 			string whereClauses = BuildWhere(wc, paramDict);
 			string orderBy      = BuildOrderBy(wc.OrderBy);
 
-			String hql = null;
-			hql = "from LWordEntity entity where {0} order by {1}";
+			String hql = "from LWordEntity entity where {0} order by {1}";
 			hql = string.Format(hql, whereClauses, orderBy);
 			
 			return hql;

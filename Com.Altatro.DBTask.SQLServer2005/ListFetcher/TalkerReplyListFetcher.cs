@@ -17,8 +17,6 @@ namespace Com.Altatro.DBTask.SQLServer2005.ListFetcher
         public IList Fetch(ReplyWhereCondition wc, out int totalRecords)
         {
             totalRecords = 0;
-
-            totalRecords = 0;
             IList readList = null;
             using (NHibernate.ISession session = NHibernateHelper.OpenSession())
             {
@@ -44,8 +42,7 @@ namespace Com.Altatro.DBTask.SQLServer2005.ListFetcher
             string strWhere = BuildWhere(wc, paramDict);
             string strOrderBy = BuildOrderBy(wc.OrderBy);
 
-            string hql = null;
-            hql = @"from ReplyEntity entity0, RegTalkerEntity entity1 
+            string hql = @"from ReplyEntity entity0, RegTalkerEntity entity1 
 		   where ( {0} ) and entity0._RegTalkerID = entity1.ID order by {1}";
             hql = string.Format(hql, strWhere, strOrderBy);
 

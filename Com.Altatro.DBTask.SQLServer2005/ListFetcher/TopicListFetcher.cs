@@ -42,8 +42,7 @@ namespace Com.Altatro.DBTask.SQLServer2005.ListFetcher
             string where = this.BuildWhere(wc, paramDict);
             string orderBy = this.BuildOrderBy(wc.OrderBy);
 
-            string hql = null;
-            hql = "from TopicEntity entity where {0} order by {1}";
+            string hql = "from TopicEntity entity where {0} order by {1}";
             hql = string.Format(hql, where, orderBy);
             return hql;
         }

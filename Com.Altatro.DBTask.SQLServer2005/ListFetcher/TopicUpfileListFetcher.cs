@@ -35,8 +35,7 @@ namespace Com.Altatro.DBTask.SQLServer2005.ListFetcher
         {
             string where = BuildWhere(wc, paramDict);
             string orderBy = BuildOrderBy(wc.OrderBy);
-            string hql = null;
-            hql = "from UpfileEntity entity0, TopicUpfileEntity entity1 where {0} order by {1}";
+            string hql = "from UpfileEntity entity0, TopicUpfileEntity entity1 where {0} order by {1}";
             hql = string.Format(hql, where, orderBy);
             return hql;
         }

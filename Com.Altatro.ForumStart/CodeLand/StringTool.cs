@@ -11,8 +11,7 @@ namespace Com.Altatro.ForumStart.CodeLand
         public static string Truncation(string src/*源串*/, int maxChars/*截取结果的一半最大字符数*/)
         {
             // 根据每个字串的ascii码判断是否大于255，再确定截取长度
-            bool test = !String.IsNullOrEmpty(src);
-            if(!test) return null;
+            if(String.IsNullOrEmpty(src)) return null;
             
             int index = 0;
             int half = 0;

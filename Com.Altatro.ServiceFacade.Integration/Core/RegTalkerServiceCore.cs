@@ -35,8 +35,7 @@ namespace Com.Altatro.ServiceFacade.Integration.Core
             if (loginCmd.TalkerPass != rtv.TalkerPass) return null;
             MyDBTaskFactory.CreateRegTalkerTask().UpdateCurrLogin(loginCmd.TalkerName, loginCmd.LoginTime, loginCmd.ClientIP);
 
-            RegTalkerLoginResult result = null;
-            result = new RegTalkerLoginResult();
+            RegTalkerLoginResult result = new RegTalkerLoginResult();
             result.TalkerID = rtv.ID;
             result.LastLoginTime = rtv.LastLoginTime;
             result.LastLoginIP = rtv.LastLoginIP;

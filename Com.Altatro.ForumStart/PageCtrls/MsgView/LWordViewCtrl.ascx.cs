@@ -43,8 +43,7 @@ namespace Com.Altatro.ForumStart.PageCtrls.MsgView
             m_aspPostTime_Lab.Text
                 = LWord.PostTime.ToString( m_aspPostTime_Lab.Attributes["Formatter"] );
 
-            string tempTextContent;
-            tempTextContent = LWord.TextContent;
+            string tempTextContent = LWord.TextContent;
             tempTextContent = Server.HtmlEncode( tempTextContent.Trim() );
             tempTextContent = tempTextContent.Replace("\n","<br />");
 

@@ -131,8 +131,7 @@ namespace Com.Altatro.ForumStart.PageCtrls.Utils
 		protected override void OnPreRender(EventArgs e)
 		{
 			//用户控件装载Js
-            String resDir = null;
-            resDir = string.IsNullOrEmpty(this.ResDir) ? "" : this.ResDir;
+            String resDir = string.IsNullOrEmpty(this.ResDir) ? "" : this.ResDir;
             resDir = resDir.TrimEnd("\\/ ".ToCharArray());
             if(!Page.ClientScript.IsClientScriptIncludeRegistered(g_jsID))
             {

@@ -20,7 +20,7 @@ namespace Com.Altatro.ForumStart.PageCtrls.Utils
 
         protected override void ValidationCode_Save(string validationCode)
         {
-            this.Session["__VCode"] = (object)validationCode;
+            this.Session["__VCode"] = validationCode;
         }
     }
 }

@@ -178,9 +178,7 @@ namespace Com.Altatro.ForumStart.PageCtrls.Utils
 
         protected override void OnPreRender(EventArgs e)
         {
-            string resDir = null;
-
-            resDir = (string.IsNullOrEmpty(ResDir) ? "" : ResDir);
+            string resDir = (string.IsNullOrEmpty(ResDir) ? "" : ResDir);
             resDir = resDir.TrimEnd('\\', '/', ' ');
 
             if (this.Page.ClientScript.IsClientScriptIncludeRegistered(g_jsID) == false)

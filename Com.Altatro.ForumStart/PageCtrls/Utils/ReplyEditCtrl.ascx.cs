@@ -84,8 +84,7 @@ namespace Com.Altatro.ForumStart.PageCtrls.Utils
             if( m_aspUpfile0_fileup.HasFile )
             {
                 IList<UpfileData> upfileList = new List<UpfileData>();
-                UpfileData tempUpfile;
-                tempUpfile = new UpfileData();
+                UpfileData tempUpfile = new UpfileData();
                 tempUpfile.FileName = m_aspUpfile0_fileup.PostedFile.FileName;
                 tempUpfile.FileURL = null;
                 tempUpfile.ContentType = m_aspUpfile0_fileup.PostedFile.ContentType;

@@ -74,8 +74,7 @@ namespace Com.Altatro.ForumStart.PageCtrls.Utils {
                 return null;
             }
 
-            string pass = null;
-            pass = m_aspOldPass_Text.Text;
+            string pass = m_aspOldPass_Text.Text;
             pass = MD5EncryptService.Encrypt(pass);
             return pass;
         }
@@ -85,8 +84,7 @@ namespace Com.Altatro.ForumStart.PageCtrls.Utils {
                 return null;
             }
 
-            string pass = null;
-            pass = m_aspNewPass0_Text.Text;
+            string pass = m_aspNewPass0_Text.Text;
             pass = MD5EncryptService.Encrypt(pass);
             return pass;
         }
