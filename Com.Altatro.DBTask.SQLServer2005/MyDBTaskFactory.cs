@@ -17,14 +17,12 @@ namespace Com.Altatro.DBTask.SQLServer2005
 
         public static RegTalkerDBTaskImpl CreateRegTalkerDBTask()
         {
-            RegTalkerDBTaskImpl dbTask = new RegTalkerDBTaskImpl();
-            return dbTask;
+            return new RegTalkerDBTaskImpl();
         }
 
         public static CatalogDBTaskImpl CreateCatalogDBTask()
         {
-            CatalogDBTaskImpl dbTask = new CatalogDBTaskImpl();
-            return dbTask;
+            return new CatalogDBTaskImpl();
         }
 
         public static TopicDBTaskImpl CreateTopicDBTask()
@@ -38,8 +36,7 @@ namespace Com.Altatro.DBTask.SQLServer2005
 
         public static TopicUpfileDBTask CreateTopicUpfileDBTask()
         {
-            TopicUpfileDBTask dbTask = new TopicUpfileDBTask();
-            return dbTask;
+            return new TopicUpfileDBTask();
         }
         public static ReplyDBTaskImpl CreateReplyDBTask()
         {
@@ -52,13 +49,11 @@ namespace Com.Altatro.DBTask.SQLServer2005
         }
         public static ReplyUpfileDBTask CreateReplyUpfileDBTask()
         {
-            ReplyUpfileDBTask dbTask = new ReplyUpfileDBTask();
-            return dbTask;
+            return new ReplyUpfileDBTask();
         }
         public static UpfileDBTaskImpl CreateUpfileDBTask()
         {
-            UpfileDBTaskImpl dbTask = new UpfileDBTaskImpl();
-            return dbTask;
+            return new UpfileDBTaskImpl();
         }
 
         public static LWordDBTaskImpl CreateLWordDBTask()

@@ -26,7 +26,7 @@ namespace Com.Altatro.ForumStart.CodeLand
 
             //2、填充数据
             onlineUser.ID = Visitor.Current.TalkerID;
-            onlineUser.UserName = Convert.ToString(Visitor.Current.TalkerName); //匿名登陆时为空
+            onlineUser.UserName = Visitor.Current.TalkerName; //匿名登陆时为空
             onlineUser.SessionID = Visitor.Current.SessionID;
             onlineUser.ClientIP = Visitor.Current.ClientIP;
             onlineUser.ActiveTime = DateTime.Now;

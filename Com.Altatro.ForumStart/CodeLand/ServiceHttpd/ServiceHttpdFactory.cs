@@ -12,41 +12,31 @@ namespace Com.Altatro.ForumStart.CodeLand.ServiceHttpd {
 
         #region create method
         public static RegTalkerServiceHttpd CreateRegTalkerService() {
-            RegTalkerServiceProxy serverProxy = new RegTalkerServiceProxy();
-            RegTalkerServiceHttpd clientServiceHttp = new RegTalkerServiceHttpd(serverProxy);
-            return clientServiceHttp;
+            return new RegTalkerServiceHttpd(new RegTalkerServiceProxy());
         }
 
 
         public static CatalogServiceHttpd CreateCatalogService()
         {
-            CatalogServiceProxy serverProxy = new CatalogServiceProxy();
-            CatalogServiceHttpd clientServiceHttp = new CatalogServiceHttpd(serverProxy);
-            return clientServiceHttp;
+            return new CatalogServiceHttpd(new CatalogServiceProxy());
         }
 
 
         public static TopicServiceHttpd CreateTopicService()
         {
-            TopicServiceProxy serverProxy = new TopicServiceProxy();
-            TopicServiceHttpd clientServiceHttp = new TopicServiceHttpd(serverProxy);
-            return clientServiceHttp;
+            return new TopicServiceHttpd(new TopicServiceProxy());
         }
 
 
         public static ReplyServiceHttpd CreateReplyService()
         {
-            ReplyServiceProxy serverProxy = new ReplyServiceProxy();
-            ReplyServiceHttpd clientServiceHttp = new ReplyServiceHttpd(serverProxy);
-            return clientServiceHttp;
+            return new ReplyServiceHttpd(new ReplyServiceProxy());
         }
 
 
         public static LWordServiceHttpd CreateLWordService()
         {
-            LWordServiceProxy serverProxy = new LWordServiceProxy();
-            LWordServiceHttpd clientServiceHttp = new LWordServiceHttpd(serverProxy);
-            return clientServiceHttp;
+            return new LWordServiceHttpd(new LWordServiceProxy());
         }
         #endregion  
     }
