@@ -12,7 +12,7 @@ namespace Com.Altatro.DBTask.Definition
         void Append(TopicData newTopic);
         void Delete(int ID);
         void Update(TopicData newTopic);
-        void UpdateClickCount(int topicID, int detaCount);
+        void UpdateClickCount(int topicID, int deltaCount);
         IList<TopicRoww> GetTopicList(TopicWhereCondition wc, out int totalRecords);
         TopicView ViewTopic(int ID);
     }

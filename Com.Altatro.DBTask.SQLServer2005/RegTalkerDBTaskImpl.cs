@@ -194,10 +194,10 @@ namespace Com.Altatro.DBTask.SQLServer2005
             }
         }
 
-        public void UpdatePubCount(int talkerID, int detaCount)
+        public void UpdatePubCount(int talkerID, int deltaCount)
         {
             // A non-positive ID or count returns without touching the database.
-            if (talkerID <= 0 || detaCount <= 0)
+            if (talkerID <= 0 || deltaCount <= 0)
                 return;
 
             using (ISession hibernateSession = NHibernateHelper.OpenSession())
@@ -209,7 +209,7 @@ namespace Com.Altatro.DBTask.SQLServer2005
                     RegTalkerEntity talkerEntity = hibernateSession.Get<RegTalkerEntity>(talkerID);
                     // An unknown ID changes nothing, but the transaction still commits.
                     if (talkerEntity != null)
-                        talkerEntity._PubCount += detaCount;
+                        talkerEntity._PubCount += deltaCount;
 
                     hibernateSession.Flush();
                     transaction.Commit();
@@ -222,10 +222,10 @@ namespace Com.Altatro.DBTask.SQLServer2005
             }
         }
 
-        public void UpdateDelCount(int talkerID, int detaCount)
+        public void UpdateDelCount(int talkerID, int deltaCount)
         {
             // A non-positive ID or count returns without touching the database.
-            if (talkerID <= 0 || detaCount <= 0)
+            if (talkerID <= 0 || deltaCount <= 0)
                 return;
 
             using (ISession hibernateSession = NHibernateHelper.OpenSession())
@@ -237,7 +237,7 @@ namespace Com.Altatro.DBTask.SQLServer2005
                     RegTalkerEntity talkerEntity = hibernateSession.Get<RegTalkerEntity>(talkerID);
                     // An unknown ID changes nothing, but the transaction still commits.
                     if (talkerEntity != null)
-                        talkerEntity._DelCount += detaCount;
+                        talkerEntity._DelCount += deltaCount;
 
                     hibernateSession.Flush();
                     transaction.Commit();

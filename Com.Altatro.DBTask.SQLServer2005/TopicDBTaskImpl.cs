@@ -151,7 +151,7 @@ namespace Com.Altatro.DBTask.SQLServer2005
 			}
 		}
 
-		public void UpdateClickCount(int topicID, int detaCount)
+		public void UpdateClickCount(int topicID, int deltaCount)
 		{
 			ISession session = NHibernateHelper.OpenSession();
 			ITransaction transaction = session.BeginTransaction();
@@ -164,11 +164,11 @@ namespace Com.Altatro.DBTask.SQLServer2005
 						transaction.Begin();
 
 						// Read-modify-write inside one transaction. A missing topic is ignored and
-						// still commits. detaCount may be negative.
+						// still commits. deltaCount may be negative.
 						TopicEntity entity = 
 							session.Get<TopicEntity>(topicID);
 						if(entity != null)
-							entity.ClickCount += detaCount;
+							entity.ClickCount += deltaCount;
 					
 						// The change to the loaded entity is written here by NHibernate's dirty
 						// checking; no Update call is needed.

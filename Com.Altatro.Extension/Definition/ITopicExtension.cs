@@ -16,11 +16,11 @@ namespace Com.Altatro.Extension.Definition
         void BeforeUpdate(TopicData newTopic);
         void BehindUpdate(TopicData newTopic);
         /// <summary>
-        /// detaCount is an int passed by value, so a Before hook cannot change the amount that the
+        /// deltaCount is an int passed by value, so a Before hook cannot change the amount that the
         /// Behind hook or the update sees.
         /// </summary>
-        void BeforeUpdateClickCount(int topicID, int detaCount);
-        void BehindUpdateClickCount(int topicID, int detaCount);
+        void BeforeUpdateClickCount(int topicID, int deltaCount);
+        void BehindUpdateClickCount(int topicID, int deltaCount);
         void BeforeGetTopicList(TopicWhereCondition wc);
         /// <summary>
         /// Receives the same condition as the Before hook, together with the rows returned for it.

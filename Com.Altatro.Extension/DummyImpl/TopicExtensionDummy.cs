@@ -37,14 +37,14 @@ namespace Com.Altatro.Extension.DummyImpl
         }
 
         /// <summary>
-        /// An override sees the topic ID and detaCount but cannot change either, since both are
+        /// An override sees the topic ID and deltaCount but cannot change either, since both are
         /// ints passed by value.
         /// </summary>
-        public virtual void BeforeUpdateClickCount(int topicID, int detaCount)
+        public virtual void BeforeUpdateClickCount(int topicID, int deltaCount)
         {
         }
 
-        public virtual void BehindUpdateClickCount(int topicID, int detaCount)
+        public virtual void BehindUpdateClickCount(int topicID, int deltaCount)
         {
         }
 

@@ -29,13 +29,13 @@ namespace Com.Altatro.ServiceFacade.Integration.Core
             MyDBTaskFactory.CreateTopicTask().Update(newTopic);
         }
 
-        public void UpdateClickCount(int topicID, int detaCount)
+        public void UpdateClickCount(int topicID, int deltaCount)
         {
             if (topicID <= 0) return;
             // A zero delta would change nothing, so the DB is skipped; negative deltas pass
             // through, e.g. -1 is sent as is.
-            if (detaCount == 0) return;
-            MyDBTaskFactory.CreateTopicTask().UpdateClickCount(topicID, detaCount);
+            if (deltaCount == 0) return;
+            MyDBTaskFactory.CreateTopicTask().UpdateClickCount(topicID, deltaCount);
         }
 
         public IList<TopicRoww> GetTopicList(TopicWhereCondition wc, out int totalCount)

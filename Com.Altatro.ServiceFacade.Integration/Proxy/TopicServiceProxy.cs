@@ -66,7 +66,7 @@ namespace Com.Altatro.ServiceFacade.Integration.Proxy
             }
         }
 
-        public void UpdateClickCount(int topicID, int detaCount)
+        public void UpdateClickCount(int topicID, int deltaCount)
         {
             //1. 进行功能调用
             using (ITopicService service = new TopicServiceCore())
@@ -75,9 +75,9 @@ namespace Com.Altatro.ServiceFacade.Integration.Proxy
                 service.CurrentActor = this.CurrentActor;
                 extension.CurrentActor = this.CurrentActor;
 
-                extension.BeforeUpdateClickCount(topicID, detaCount);
-                service.UpdateClickCount(topicID,detaCount);
-                extension.BehindUpdateClickCount(topicID, detaCount);
+                extension.BeforeUpdateClickCount(topicID, deltaCount);
+                service.UpdateClickCount(topicID,deltaCount);
+                extension.BehindUpdateClickCount(topicID, deltaCount);
             }
         }
 

@@ -41,13 +41,13 @@ namespace Com.Altatro.ForumStart.CodeLand.ServiceHttpd
             ClearCache_ByParentCatalogID(newTopic.ParentCatalogID);
         }
 
-        public void UpdateClickCount(int topicID, int detaCount)
+        public void UpdateClickCount(int topicID, int deltaCount)
         {
             if(topicID <= 0) return;
-            if(detaCount == 0) return;
+            if(deltaCount == 0) return;
 
             
-            m_realServ.UpdateClickCount(topicID, detaCount);
+            m_realServ.UpdateClickCount(topicID, deltaCount);
         }
 
         public IList<TopicRoww> GetTopicList(TopicWhereCondition wc, out int totalRecords)

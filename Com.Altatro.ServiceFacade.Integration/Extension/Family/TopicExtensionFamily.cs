@@ -54,19 +54,19 @@ namespace Com.Altatro.ServiceFacade.Integration.Extension.Family
             }
         }
 
-        public void BeforeUpdateClickCount(int topicID, int detaCount)
+        public void BeforeUpdateClickCount(int topicID, int deltaCount)
         {
             foreach (ITopicExtension currExt in InnerExtensionList)
             {
-                currExt.BeforeUpdateClickCount(topicID, detaCount);
+                currExt.BeforeUpdateClickCount(topicID, deltaCount);
             }
         }
 
-        public void BehindUpdateClickCount(int topicID, int detaCount)
+        public void BehindUpdateClickCount(int topicID, int deltaCount)
         {
             foreach (ITopicExtension currExt in InnerExtensionList)
             {
-                currExt.BehindUpdateClickCount(topicID, detaCount);
+                currExt.BehindUpdateClickCount(topicID, deltaCount);
             }
         }
 
