@@ -15,14 +15,9 @@ namespace Com.Altatro.ServiceFacade.Integration.Extension.Family
 
         public void BeforeAppend(RegTalkerData newRegTalker)
         {
-            // The using disposes the enumerator even when an extension throws mid-loop.
-            using (IEnumerator<IRegTalkerExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IRegTalkerExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IRegTalkerExtension ext = otor.Current;
-                    ext.BeforeAppend(newRegTalker);
-                }
+                currExt.BeforeAppend(newRegTalker);
             }
         }
 
@@ -32,37 +27,25 @@ namespace Com.Altatro.ServiceFacade.Integration.Extension.Family
         /// </summary>
         public void BehindAppend(RegTalkerData newRegTalker)
         {
-            using (IEnumerator<IRegTalkerExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IRegTalkerExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IRegTalkerExtension ext = otor.Current;
-                    ext.BehindAppend(newRegTalker);
-                }
+                currExt.BehindAppend(newRegTalker);
             }
         }
 
         public void BeforeUpdate(RegTalkerData newRegTalker)
         {
-            using (IEnumerator<IRegTalkerExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IRegTalkerExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IRegTalkerExtension ext = otor.Current;
-                    ext.BeforeUpdate(newRegTalker);
-                }
+                currExt.BeforeUpdate(newRegTalker);
             }
         }
 
         public void BehindUpdate(RegTalkerData newRegTalker)
         {
-            using (IEnumerator<IRegTalkerExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IRegTalkerExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IRegTalkerExtension ext = otor.Current;
-                    ext.BehindUpdate(newRegTalker);
-                }
+                currExt.BehindUpdate(newRegTalker);
             }
         }
 
@@ -72,37 +55,25 @@ namespace Com.Altatro.ServiceFacade.Integration.Extension.Family
         /// </summary>
         public void BeforeUpdatePass(string talkerName, string oldPass, string newPass)
         {
-            using (IEnumerator<IRegTalkerExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IRegTalkerExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IRegTalkerExtension ext = otor.Current;
-                    ext.BeforeUpdatePass(talkerName, oldPass, newPass);
-                }
+                currExt.BeforeUpdatePass(talkerName, oldPass, newPass);
             }
         }
 
         public void BehindUpdatePass(string talkerName, string oldPass, string newPass)
         {
-            using (IEnumerator<IRegTalkerExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IRegTalkerExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IRegTalkerExtension ext = otor.Current;
-                    ext.BehindUpdatePass(talkerName, oldPass, newPass);
-                }
+                currExt.BehindUpdatePass(talkerName, oldPass, newPass);
             }
         }
 
         public void BeforeLoginValidate(RegTalkerLoginCmd loginCmd)
         {
-            using (IEnumerator<IRegTalkerExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IRegTalkerExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IRegTalkerExtension ext = otor.Current;
-                    ext.BeforeLoginValidate(loginCmd);
-                }
+                currExt.BeforeLoginValidate(loginCmd);
             }
         }
 
@@ -112,37 +83,25 @@ namespace Com.Altatro.ServiceFacade.Integration.Extension.Family
         /// </summary>
         public void BehindLoginValidate(RegTalkerLoginCmd loginCmd, RegTalkerLoginResult loginResult)
         {
-            using (IEnumerator<IRegTalkerExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IRegTalkerExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IRegTalkerExtension ext = otor.Current;
-                    ext.BehindLoginValidate(loginCmd, loginResult);
-                }
+                currExt.BehindLoginValidate(loginCmd, loginResult);
             }
         }
 
         public void BeforeViewRegTalker(string talkerName)
         {
-            using (IEnumerator<IRegTalkerExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IRegTalkerExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IRegTalkerExtension ext = otor.Current;
-                    ext.BeforeViewRegTalker(talkerName);
-                }
+                currExt.BeforeViewRegTalker(talkerName);
             }
         }
 
         public void BehindViewRegTalker(string talkerName, RegTalkerView regTalker)
         {
-            using (IEnumerator<IRegTalkerExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IRegTalkerExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IRegTalkerExtension ext = otor.Current;
-                    ext.BehindViewRegTalker(talkerName, regTalker);
-                }
+                currExt.BehindViewRegTalker(talkerName, regTalker);
             }
         }
 

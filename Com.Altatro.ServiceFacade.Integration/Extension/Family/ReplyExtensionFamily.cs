@@ -18,38 +18,25 @@ namespace Com.Altatro.ServiceFacade.Integration.Extension.Family
         /// </summary>
         public void BeforeAppend(ReplyData newReply)
         {
-            // The using block disposes the enumerator even if an extension throws.
-            using (IEnumerator<IReplyExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IReplyExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IReplyExtension ext = otor.Current;
-                    ext.BeforeAppend(newReply);
-                }
+                currExt.BeforeAppend(newReply);
             }
         }
 
         public void BehindAppend(ReplyData newReply)
         {
-            using (IEnumerator<IReplyExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IReplyExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IReplyExtension ext = otor.Current;
-                    ext.BehindAppend(newReply);
-                }
+                currExt.BehindAppend(newReply);
             }
         }
 
         public void BeforeDelete(int ID)
         {
-            using (IEnumerator<IReplyExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IReplyExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IReplyExtension ext = otor.Current;
-                    ext.BeforeDelete(ID);
-                }
+                currExt.BeforeDelete(ID);
             }
         }
 
@@ -59,49 +46,33 @@ namespace Com.Altatro.ServiceFacade.Integration.Extension.Family
         /// </summary>
         public void BehindDelete(int ID, ReplyView delView)
         {
-            using (IEnumerator<IReplyExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IReplyExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IReplyExtension ext = otor.Current;
-                    ext.BehindDelete(ID, delView);
-                }
+                currExt.BehindDelete(ID, delView);
             }
         }
 
         public void BeforeUpdate(ReplyData newReply)
         {
-            using (IEnumerator<IReplyExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IReplyExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IReplyExtension ext = otor.Current;
-                    ext.BeforeUpdate(newReply);
-                }
+                currExt.BeforeUpdate(newReply);
             }
         }
 
         public void BehindUpdate(ReplyData newReply)
         {
-            using (IEnumerator<IReplyExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IReplyExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IReplyExtension ext = otor.Current;
-                    ext.BehindUpdate(newReply);
-                }
+                currExt.BehindUpdate(newReply);
             }
         }
 
         public void BeforeViewReplyList(ReplyWhereCondition wc)
         {
-            using (IEnumerator<IReplyExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IReplyExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IReplyExtension ext = otor.Current;
-                    ext.BeforeViewReplyList(wc);
-                }
+                currExt.BeforeViewReplyList(wc);
             }
         }
 
@@ -110,37 +81,25 @@ namespace Com.Altatro.ServiceFacade.Integration.Extension.Family
         /// </summary>
         public void BehindViewReplyList(ReplyWhereCondition wc, IList<ReplyView> viewList)
         {
-            using (IEnumerator<IReplyExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IReplyExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IReplyExtension ext = otor.Current;
-                    ext.BehindViewReplyList(wc, viewList);
-                }
+                currExt.BehindViewReplyList(wc, viewList);
             }
         }
 
         public void BeforeViewReply(int ID)
         {
-            using (IEnumerator<IReplyExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IReplyExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IReplyExtension ext = otor.Current;
-                    ext.BeforeViewReply(ID);
-                }
+                currExt.BeforeViewReply(ID);
             }
         }
 
         public void BehindViewReply(int ID, ReplyView reply)
         {
-            using (IEnumerator<IReplyExtension> otor = base.InnerExtensionList.GetEnumerator())
+            foreach (IReplyExtension currExt in InnerExtensionList)
             {
-                while (otor.MoveNext())
-                {
-                    IReplyExtension ext = otor.Current;
-                    ext.BehindViewReply(ID, reply);
-                }
+                currExt.BehindViewReply(ID, reply);
             }
         }
     }
