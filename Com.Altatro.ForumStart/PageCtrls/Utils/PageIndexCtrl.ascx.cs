@@ -161,12 +161,12 @@ namespace Com.Altatro.ForumStart.PageCtrls.Utils
         }
 
 
-        protected string GetBgString(int pageIndex, string bgString0, string bgString1)
+        protected string GetBgString(int pageIndex, string currentBgString, string otherBgString)
         {
             if (pageIndex == CurrPageIndex)
-                return bgString0;
+                return currentBgString;
             else
-                return bgString1;
+                return otherBgString;
         }
 
 
