@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Com.Altatro.Extension.Definition;
 using Com.Altatro.Model.People;
 
